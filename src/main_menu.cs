@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// This component has no behaviour.
+/// </summary>
+[System.Serializable]
+public class main_menu : MonoBehaviour
+{
+
+}
