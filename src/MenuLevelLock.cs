@@ -14,9 +14,9 @@ public class MenuLevelLock : MonoBehaviour {
 	public GUIStyle style;
 
 	/// <summary>
-	/// Static, so these values outlive this component and carry across scene loads. They are filled
-	/// only when Main runs, and Update reads them every frame. Until Main is called they stay 0,
-	/// which shows every level past the first as locked.
+	/// Static, so these values outlive this component and carry across scene loads. Start fills
+	/// them through Main, and Update reads them every frame. A level never reached reads 0,
+	/// which shows the level after it as locked.
 	/// </summary>
 	static public int levelReached1;
 	static public int levelReached2;
@@ -148,6 +148,8 @@ public class MenuLevelLock : MonoBehaviour {
 	/// </summary>
 	public void Start () {
 	
+		Main();
+		
 		// Tints the labels drawn with this style in OnGUI.
 		style.normal.textColor = Color.green;
 		
@@ -604,9 +606,8 @@ public class MenuLevelLock : MonoBehaviour {
 		}
 		
 	/// <summary>
-	/// This is not a Unity message, so nothing here calls it. Something else must call it before
-	/// Update can show saved progress. Each missing SavedLevel key reads as 0, which locks the
-	/// level after it.
+	/// This is not a Unity message, so Start calls it before Update shows saved progress. Each
+	/// missing SavedLevel key reads as 0, which locks the level after it.
 	/// </summary>
 	public void Main () {
 		levelReached1 = PlayerPrefs.GetInt ("SavedLevel1");	

@@ -131,6 +131,7 @@ private static void SetPositionX (GameObject target, float x){
 }
 
 public void  Start (){
+    Main();
     style.normal.textColor = Color.green; 
     // The total coin count is the sum of the per-level keys SetCoinsL1 to SetCoinsL24. A missing
     // key reads as 0, so a fresh save totals 0 and every page lock is shown.
@@ -553,8 +554,8 @@ public void  OnGUI (){
 }
 
 /// <summary>
-/// Copies the saved progress keys SavedLevel1 to SavedLevel24 into the levelReached fields. Missing
-/// keys read as 0, which leaves those levels locked in Update.
+/// Copies the saved progress keys SavedLevel1 to SavedLevel24 into the levelReached fields; Start
+/// calls it. Missing keys read as 0, which leaves those levels locked in Update.
 /// </summary>
 public void  Main (){
     levelReached1 = PlayerPrefs.GetInt("SavedLevel1");

@@ -231,7 +231,7 @@ public class Menu_Test_l8 : MonoBehaviour
                 // strictly above 67. For example, 67 coins keeps it hidden and 68 shows it. With
                 // the default "current_level" value it never appears, so the level must set this
                 // field.
-                if ((CurrentLevel == "l8") && (totalCoins > total_coins_stage_8) && GUI.Button(new Rect(Screen.width + 50, Screen.height / 2 - 20, 90, 80), nextBtn))
+                if ((CurrentLevel == "l8") && (totalCoins > total_coins_stage_8) && GUI.Button(new Rect(Screen.width / 2 - 45, Screen.height / 2 - 20, 90, 80), nextBtn))
                 {
                     Time.timeScale = 1F;
                     Destroy(SoundManagerSingleton.GetInstance().gameObject);

@@ -1,0 +1,75 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// Job 19: the sound and music managers, one instance of each across reloads.
+public class SoundTests : Scene
+{
+	[Fact]
+	public void EachNamedSoundPlaysItsClipOnTheLiveInstance()
+	{
+		var (sound, _) = TitleScreen.Managers();
+		Host.Frame();
+		foreach (var play in typeof(SoundManagerSingleton).GetMethods().Where(m => m.Name.EndsWith("Sound")))
+		{
+			play.Invoke(SoundManagerSingleton.GetInstance(), null);
+			string clip = play.Name == "JumpSound" ? "saltoSound" : char.ToLower(play.Name[0]) + play.Name.Substring(1);
+			Assert.Equal(clip, sound.audio.played.Last().name);
+		}
+		Assert.Equal(15, sound.audio.played.Count);
+		sound.audio.Play();
+		SoundManagerSingleton.GetInstance().ClearStageSoundStop();
+		Assert.False(sound.audio.isPlaying);
+	}
+
+	[Fact]
+	public void AReloadKeepsTheInstancesAndTheNewScenesCopiesGo()
+	{
+		(SoundManagerSingleton sound, MusicManagerSingleton music) copies = default;
+		Host.Scenes["test"] = () => copies = TitleScreen.Managers();
+		Host.Scenes["test"]();
+		var first = copies;
+		Host.Frame();
+		Application.LoadLevel(Application.loadedLevel);
+		Host.Frames(2);
+		Assert.Same(first.sound, SoundManagerSingleton.GetInstance());
+		Assert.Same(first.music, MusicManagerSingleton.GetInstance());
+		Assert.True(first.sound && first.music);
+		Assert.False(copies.sound || copies.music);
+	}
+
+	[Fact]
+	public void AfterTheMenusDestroyThemTheNextLevelsCopyStartsItsMusicOnce()
+	{
+		var (oldSound, oldMusic) = TitleScreen.Managers();
+		var menu = Add<Menu_Test>("menu");
+		menu.gameObject.AddComponent<AudioSource>();
+		menu.NextStage = "l2";
+		MusicManagerSingleton music = null;
+		Host.Scenes["l2"] = () =>
+		{
+			var managers = TitleScreen.Managers();
+			music = managers.music;
+			Runner<player_movimiento>(managers.sound, music);
+		};
+		player_movimiento.clear_Stage = true;
+		Host.Frame();
+		Host.Click(ButtonOf(menu.nextBtn));
+		Host.Frame();
+		Assert.Equal(new[] { "l2" }, Host.Loads);
+		Host.Frame();
+		Assert.False(oldSound || oldMusic);
+		Assert.Same(music, MusicManagerSingleton.GetInstance());
+		Assert.False(MusicManagerSingleton.newlevel);
+		Assert.True(music.audio.isPlaying);
+		Assert.Equal("bgm1", music.audio.clip.name);
+		var live = music;
+		int plays = live.audio.played.Count;
+
+		Application.LoadLevel("l2");
+		Host.Frames(2);
+		Assert.Same(live, MusicManagerSingleton.GetInstance());
+		Assert.False(music);
+		Assert.Equal(plays, live.audio.played.Count);
+	}
+}
