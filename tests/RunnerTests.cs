@@ -113,13 +113,13 @@ public class RunnerTests : Scene
 	public void PalancaRotTurnsALimitedRotateToItsLimitAndNoFurther()
 	{
 		var platform = Add<LimitedRotate>("platform");
-		platform.limitAngle = 45;
+		platform.limitAngle = 40;
 		Host.Frame();
 		Hit(runner, "palancaRot");
 		Host.Seconds(0.25f);
-		Assert.InRange(platform.transform.eulerAngles.y, 10, 40);
+		Assert.InRange(platform.transform.eulerAngles.y, 10, 35);
 		Host.Seconds(2);
-		Assert.Equal(45, platform.transform.eulerAngles.y, 3);
+		Assert.Equal(40, platform.transform.eulerAngles.y, 3);
 	}
 
 	[Fact]

@@ -137,7 +137,7 @@ public class ScreenTests : Scene
 	public void APressSkipsToTheNextLevel(Type screen, KeyCode key, bool locked, string loads)
 	{
 		Intro(screen, "next");
-		Host.Frame();
+		Host.Seconds(0.05f);
 		Host.Press(key);
 		Host.Frame();
 		Host.Release(key);

@@ -39,7 +39,7 @@ public class SoundTests : Scene
 	}
 
 	[Fact]
-	public void AfterTheMenusDestroyThemTheNextLevelsCopyStartsItsMusicOnce()
+	public void AfterTheMenusDestroyThemTheNextLevelsCopyStartsItsMusicOnlyOnItsFirstScene()
 	{
 		var (oldSound, oldMusic) = TitleScreen.Managers();
 		var menu = Add<Menu_Test>("menu");
@@ -60,16 +60,16 @@ public class SoundTests : Scene
 		Host.Frame();
 		Assert.False(oldSound || oldMusic);
 		Assert.Same(music, MusicManagerSingleton.GetInstance());
-		Assert.False(MusicManagerSingleton.newlevel);
+		// The runner's own Bgm, then the new level's second one, which clears the flag.
+		Assert.Equal(new[] { "bgm1", "bgm1" }, music.audio.played.Select(c => c.name));
 		Assert.True(music.audio.isPlaying);
-		Assert.Equal("bgm1", music.audio.clip.name);
-		var live = music;
-		int plays = live.audio.played.Count;
+		Assert.False(MusicManagerSingleton.newlevel);
 
+		var live = music;
 		Application.LoadLevel("l2");
 		Host.Frames(2);
 		Assert.Same(live, MusicManagerSingleton.GetInstance());
 		Assert.False(music);
-		Assert.Equal(plays, live.audio.played.Count);
+		Assert.Equal(2, live.audio.played.Count);
 	}
 }

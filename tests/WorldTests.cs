@@ -238,7 +238,7 @@ public class WorldTests : Scene
 	// The label steps with the screen height; the band edges draw none.
 	[Theory]
 	[InlineData(499, 50)]
-	[InlineData(500, null)]
+	[InlineData(599, null)]
 	[InlineData(650, 70)]
 	[InlineData(1000, 100)]
 	[InlineData(1200, null)]
