@@ -51,7 +51,9 @@ namespace UnityEngine
 		public static int touchCount => touches.Length;
 
 		// Key names as the scripts write them: "space", "joystick button 0".
-		internal static KeyCode Key(string name) => Enum.Parse<KeyCode>(name.Replace("joystick button ", "JoystickButton"), true);
+		internal static bool TryKey(string name, out KeyCode key) => Enum.TryParse(name.Replace("joystick button ", "JoystickButton"), true, out key);
+
+		static KeyCode Key(string name) => TryKey(name, out var key) ? key : throw new ArgumentException("No key named " + name);
 
 		public static bool GetKey(KeyCode key) => held.Contains(key);
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
