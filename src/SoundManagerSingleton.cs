@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// The sound manager that lives on across reloads of a level. A scene's own copy that finds one
-/// alive removes itself; once the menus destroy it, the next scene's copy takes over.
+/// The sound manager that lives on into scenes without one of their own. A scene's own copy takes
+/// over: it removes the one kept from an earlier scene, as its runner is linked to it.
 /// </summary>
 public class SoundManagerSingleton : soundManager
 {
@@ -16,10 +16,8 @@ public class SoundManagerSingleton : soundManager
     public AudioClip tipsSound;
 
 	void Awake() {
-		if (instance != null && instance != this) {
-			Destroy(gameObject);
-			return;
-		}
+		if (instance != null && instance != this)
+			Destroy(instance.gameObject);
 		instance = this;
 		DontDestroyOnLoad(gameObject);
 	}

@@ -5,19 +5,26 @@ using Xunit;
 // Job 7: the runner, player_movimiento.
 public class RunnerTests : Scene
 {
-	readonly SoundManagerSingleton sound;
-	readonly player_movimiento runner;
+	SoundManagerSingleton sound;
+	MusicManagerSingleton music;
+	player_movimiento runner;
 
 	public RunnerTests()
 	{
 		Host.Reset("l3_remake");
-		MusicManagerSingleton music;
-		(sound, music) = TitleScreen.Managers();
-		runner = Runner<player_movimiento>(sound, music);
-		runner.level = 3;
+		Host.Scenes["l3_remake"] = Level;
+		Level();
 		player_movimiento.dieLevel = 0;
 		PlayerPrefs.SetInt("muertes", 41);
 		Host.Seconds(0.5f);
+	}
+
+	// The level's scene, built again on each load, the runner wired to its own managers.
+	void Level()
+	{
+		(sound, music) = TitleScreen.Managers();
+		runner = Runner<player_movimiento>(sound, music);
+		runner.level = 3;
 	}
 
 	[Fact]
@@ -57,7 +64,8 @@ public class RunnerTests : Scene
 		Assert.True(fourteenth);
 	}
 
-	// Each death slows time, saves the count, and reloads the level 1.7 real seconds later.
+	// Each death slows time, saves the count, and reloads the level 1.7 real seconds later; the
+	// reloaded scene's own managers take over, so the runner jumps and dies again.
 	[Theory]
 	[InlineData("enemigo1")]
 	[InlineData("water")]
@@ -65,16 +73,29 @@ public class RunnerTests : Scene
 	[InlineData("bomb")]
 	public void EachDeathSavesTheCountAndReloadsAfterSlowMotion(string killer)
 	{
-		Hit(runner, killer);
-		Assert.Equal(0.2f, Time.timeScale);
-		Assert.Equal(42, PlayerPrefs.GetInt("muertes"));
-		Assert.Equal(1, player_movimiento.dieLevel);
-		Assert.Contains("descargaSound", Sounds());
-		Host.Seconds(1.6f);
-		Assert.Empty(Host.Loads);
-		Host.Seconds(0.2f);
-		Assert.Equal(new[] { "l3_remake" }, Host.Loads);
-		Assert.Equal(1, Time.timeScale);
+		for (int death = 1; death <= 2; death++)
+		{
+			var (oldSound, oldMusic) = (sound, music);
+			Hit(runner, killer);
+			Assert.Equal(0.2f, Time.timeScale);
+			Assert.Equal(41 + death, PlayerPrefs.GetInt("muertes"));
+			Assert.Equal(death, player_movimiento.dieLevel);
+			Assert.Equal(death, Sounds().Count(s => s == "descargaSound"));
+			Host.Seconds(1.6f);
+			Assert.Equal(death - 1, Host.Loads.Count);
+			Host.Seconds(0.2f);
+			Assert.Equal(Enumerable.Repeat("l3_remake", death), Host.Loads);
+			Assert.Equal(1, Time.timeScale);
+			Assert.False(oldSound || oldMusic);
+			Assert.Same(sound, SoundManagerSingleton.GetInstance());
+			Assert.Same(music, MusicManagerSingleton.GetInstance());
+			Assert.True(music.audio.isPlaying && music.audio.clip == music.bgm1);
+			Assert.False(MusicManagerSingleton.newlevel);
+			Host.Press("space");
+			Host.Frame();
+			Host.Release("space");
+			Assert.Equal("saltoSound", sound.audio.played.Last().name);
+		}
 	}
 
 	[Fact]

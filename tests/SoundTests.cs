@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Job 19: the sound and music managers, one instance of each across reloads.
+// Job 19: the sound and music managers, one instance of each across loads, the scene's own first.
 public class SoundTests : Scene
 {
 	[Fact]
@@ -23,23 +23,19 @@ public class SoundTests : Scene
 	}
 
 	[Fact]
-	public void AReloadKeepsTheInstancesAndTheNewScenesCopiesGo()
+	public void ASceneWithoutItsOwnCopiesKeepsTheLastInstances()
 	{
-		(SoundManagerSingleton sound, MusicManagerSingleton music) copies = default;
-		Host.Scenes["test"] = () => copies = TitleScreen.Managers();
-		Host.Scenes["test"]();
-		var first = copies;
+		var (sound, music) = TitleScreen.Managers();
 		Host.Frame();
-		Application.LoadLevel(Application.loadedLevel);
+		Application.LoadLevel("l2");
 		Host.Frames(2);
-		Assert.Same(first.sound, SoundManagerSingleton.GetInstance());
-		Assert.Same(first.music, MusicManagerSingleton.GetInstance());
-		Assert.True(first.sound && first.music);
-		Assert.False(copies.sound || copies.music);
+		Assert.True(sound && music);
+		Assert.Same(sound, SoundManagerSingleton.GetInstance());
+		Assert.Same(music, MusicManagerSingleton.GetInstance());
 	}
 
 	[Fact]
-	public void AfterTheMenusDestroyThemTheNextLevelsCopyStartsItsMusicOnlyOnItsFirstScene()
+	public void AfterTheMenusDestroyThemTheNextLevelsCopiesStartItsMusicAndAReloadsCopiesTakeOver()
 	{
 		var (oldSound, oldMusic) = TitleScreen.Managers();
 		var menu = Add<Menu_Test>("menu");
@@ -68,8 +64,9 @@ public class SoundTests : Scene
 		var live = music;
 		Application.LoadLevel("l2");
 		Host.Frames(2);
-		Assert.Same(live, MusicManagerSingleton.GetInstance());
-		Assert.False(music);
-		Assert.Equal(2, live.audio.played.Count);
+		Assert.False(live);
+		Assert.Same(music, MusicManagerSingleton.GetInstance());
+		// A reload is no new level: only the runner's own Bgm plays.
+		Assert.Equal(new[] { "bgm1" }, music.audio.played.Select(c => c.name));
 	}
 }
