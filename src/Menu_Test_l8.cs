@@ -125,27 +125,27 @@ public class Menu_Test_l8 : MonoBehaviour
         GUI.skin = MenuSkin;
 
         // small
-        if (i_height >= 500)
+        if (i_height < 500)
         GUI.Label(new Rect(50, Screen.height - 50 , 300, Screen.height), LevelName, style);
 
         // normal
 
-        if (i_height >= 599 && i_height <= 500)
+        if (i_height < 599 && i_height > 500)
             GUI.Label(new Rect(60, Screen.height - 60, 300, Screen.height), LevelName, style);
 
         //extragrande
 
-        if (i_height >= 700 && i_height <= 599)
+        if (i_height < 700 && i_height > 599)
             GUI.Label(new Rect(70, Screen.height - 70, 300, Screen.height), LevelName, style);
 
         //xhigh
 
-        if (i_height >= 810 && i_height <= 700)
+        if (i_height < 810 && i_height > 700)
             GUI.Label(new Rect(80, Screen.height - 80, 300, Screen.height), LevelName, style);
 
         //xxhigh
 
-        if (i_height >= 1200 && i_height <= 810)
+        if (i_height < 1200 && i_height > 810)
         GUI.Label(new Rect(90, Screen.height - 90, 340, Screen.height), LevelName, style);
 
         Rect imagerect = new Rect(0, 0, Screen.width, Screen.height);

@@ -206,6 +206,18 @@ public class MenuTests : Scene
 		Assert.Equal(goesOn, Host.Loads.Contains("l2"));
 	}
 
+	[Theory]
+	[InlineData(480, 50)]
+	[InlineData(720, 80)]
+	public void LevelEightMenuInsetsTheLevelNameByScreenHeight(int height, int inset)
+	{
+		Screen.height = height;
+		Menu<Menu_Test_l8>();
+		Host.Frame();
+		var name = Assert.Single(Host.Labels, l => l.text == "Level One").rect;
+		Assert.Equal((inset, height - inset), (name.x, name.y));
+	}
+
 	[Fact]
 	public void LevelNineMenuReadsItsOwnRunner()
 	{
