@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 
@@ -8,7 +7,7 @@ using UnityEngine;
 // next; a blank line lets half a second pass. Stops at the end of input or when a level loads.
 Host.Reset("lsplash");
 Host.PrefsFile = args.Length > 0 ? args[0] : "playerprefs.txt";
-Console.WriteLine("saves: " + Path.GetFullPath(Host.PrefsFile));
+Console.WriteLine("saves: " + Host.PrefsFile);
 var menu = TitleScreen.Build();
 Host.Frame();
 for (string line; (line = Console.ReadLine()) != null && Host.Loads.Count == 0;)

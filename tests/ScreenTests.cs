@@ -155,17 +155,31 @@ public class ScreenTests : Scene
 	[InlineData(typeof(play_level5), "scene_test_5")]
 	[InlineData(typeof(play_level6), "scene_test_6")]
 	[InlineData(typeof(play_menu), "menu_stages")]
-	[InlineData(typeof(button_Script), "menu_stages")]
 	public void AClickOnASceneButtonLoadsItsScene(Type button, string scene)
 	{
 		MainCamera();
 		var play = Box("play_btn", new Vector3(0, 0, 5), Vector3.one);
-		play.AddComponent<GUITexture>();
 		play.AddComponent(button);
 		Host.Frame();
 		Host.Click(Screen.width / 2f, Screen.height / 2f);
 		Host.Frame();
 		Assert.Equal(new[] { scene }, Host.Loads);
+	}
+
+	// The play button's click reaches it through its GUITexture, which has no collider.
+	[Theory]
+	[InlineData(216, true)]
+	[InlineData(150, false)]
+	public void AClickOnThePlayButtonsGUITextureLoadsTheStageMenu(float y, bool inside)
+	{
+		var play = Host.Make<GUITexture>("play_btn");
+		play.transform.position = new Vector3(0.5f, 0.3f, 0);
+		play.pixelInset = new Rect(-100, -40, 200, 80);
+		play.gameObject.AddComponent<button_Script>();
+		Host.Frame();
+		Host.Click(Screen.width / 2f, y);
+		Host.Frame();
+		Assert.Equal(inside ? new[] { "menu_stages" } : new string[0], Host.Loads);
 	}
 
 	[Fact]
