@@ -1196,8 +1196,8 @@ public class Buttons_Splash : MonoBehaviour {
 				   											
 				   											SoundManagerSingleton.GetInstance().ClickSound();
 				   											
-															// Loads "l24_intro".
-															Application.LoadLevel("l"+levelSelected+"_intro");
+															// Loads "l24", the scene a click on l24_col loads.
+															Application.LoadLevel("l"+levelSelected);
 															
 								}
 							}
@@ -2192,11 +2192,11 @@ public class Buttons_Splash : MonoBehaviour {
 								l24.active = false;
 								
 								
-									// JoystickButton0 on the back button returns to the main menu.
-									// From the next frame, the main menu fires Play on a
-									// JoystickButton0 release. The lock started here stops a
-									// release within 0.1 s from reopening the picker at once.
-									if(bpress == false && Input.GetKeyDown(KeyCode.JoystickButton0) && LevelsOn == true) {
+									// A JoystickButton0 release on the back button returns to the
+									// main menu. The main menu, which fires Play on a release, has
+									// already run this frame, so the same release does not reopen
+									// the picker however long the button was held.
+									if(bpress == false && Input.GetKeyUp(KeyCode.JoystickButton0) && LevelsOn == true) {
 				   											
 				   											StartCoroutine (ButtonPressed());
 				   											

@@ -571,9 +571,10 @@ public class MenuLevelLock : MonoBehaviour {
       			{
 					// DeleteAll removes every PlayerPrefs key, including keys that have nothing to
 					// do with levels or coins. The coin-based covers come back on the next frame
-					// because the sums reread to 0. The static levelReached values are not reset
-					// here, so level unlocks stay as they are until Main runs again.
+					// because the sums reread to 0. Main rereads the static levelReached values,
+					// so the level unlocks go with the saves.
 					PlayerPrefs.DeleteAll();
+					Main();
       			}
       		}
       	}

@@ -336,9 +336,9 @@ public void  Update (){
 		level16Collider.active = false;
 	}
 
-	// Level 17 needs the sixteenth progress value to be 16 and more than 136 coins. This only
-	// deactivates the sector 2 lock image, so the else branch can bring it back.
-	if (levelReached16 == 16 && theCoins > 136){
+	// Level 17 needs the sixteenth progress value to be 16 and more than 135 coins, the count at
+	// which Start hides the sector 2 lock image. This only deactivates that image.
+	if (levelReached16 == 16 && theCoins > 135){
 		Sector2IMG.gameObject.active = false;
 		level17Unlocked.active = true;
 		level17Locked.active = false;
@@ -419,8 +419,8 @@ public void  Update (){
 		level24Collider.active = false;
 	}
 	// The last sector lock image is hidden only when the final progress value is 24 and more than
-	// 214 coins have been collected; no level is unlocked here.
-	if (levelReached24 == 24 && theCoins > 214){
+	// 213 coins have been collected, as in Start; no level is unlocked here.
+	if (levelReached24 == 24 && theCoins > 213){
 		Sector3IMG.gameObject.active = false;
 		print("Juego Petado");		
 	}
@@ -532,8 +532,8 @@ public void  Update (){
 	      	}
 	      	
 	      	// The delete control is checked on every page. PlayerPrefs.DeleteAll wipes all saved
-	      	// keys, including the coin and level progress this menu reads.
-	      	if (hit.collider.name == "Delete_col") PlayerPrefs.DeleteAll();
+	      	// keys, including the coin and level progress this menu reads, and Main rereads them.
+	      	if (hit.collider.name == "Delete_col") { PlayerPrefs.DeleteAll(); Main(); }
      	}
 	}	
 }

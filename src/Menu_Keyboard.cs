@@ -27,6 +27,8 @@ public class Menu_Keyboard : MonoBehaviour
 	public bool CreditsOn = false;
 	public bool OptionsOn = false;
 	public bool LevelsOn = false;
+	// The stick's vertical axis in the last main menu frame.
+	float lastVertical;
 
 	/// <summary>
 	/// Overrides whatever the Inspector holds, so the scene always opens on the main menu with item
@@ -137,11 +139,12 @@ public class Menu_Keyboard : MonoBehaviour
 			}
 			
 			if(Input.GetKeyDown(KeyCode.JoystickButton8) && selectedItem >= 2){selectedItem--;}
-			// The raw axis is checked on every frame it is held, not on press, so holding the
-			// stick moves one step per frame until the end item is reached.
-			if(Input.GetAxisRaw("Vertical") > 0 && selectedItem >= 2){selectedItem--;}
+			// The stick moves one step when it is tilted, as a press does; it must come back
+			// before it moves again.
+			if(Input.GetAxisRaw("Vertical") > 0 && lastVertical <= 0 && selectedItem >= 2){selectedItem--;}
 			if(Input.GetKeyDown(KeyCode.JoystickButton10) && selectedItem < 3){selectedItem++;}
-			if(Input.GetAxisRaw("Vertical") < 0 && selectedItem < 3){selectedItem++;}
+			if(Input.GetAxisRaw("Vertical") < 0 && lastVertical >= 0 && selectedItem < 3){selectedItem++;}
+			lastVertical = Input.GetAxisRaw("Vertical");
 			
 			if(Input.GetKeyDown(KeyCode.JoystickButton0) && selectedItem == 1)
 			{

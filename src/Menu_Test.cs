@@ -209,8 +209,9 @@ public class Menu_Test : MonoBehaviour
                 }
             }
             // GetButton is held-state, so pausing repeats every frame the button is down. Once
-            // isPaused is set, this branch is no longer entered.
-            if (Input.GetButton("Start"))
+            // isPaused is set, this branch is no longer entered. As with the pause button, the
+            // clear screen cannot be paused.
+            if (!isClear && Input.GetButton("Start"))
             {
                 audio.PlayOneShot(sonidoButton);
                 Time.timeScale = 0;

@@ -134,8 +134,8 @@ public class Menu_Test_l7_limitcoins : MonoBehaviour
                    PlayerPrefs.GetInt("SetCoinsL4") + PlayerPrefs.GetInt("SetCoinsL5") + PlayerPrefs.GetInt("SetCoinsL6") +
                    PlayerPrefs.GetInt("SetCoinsL7");
         // GetButton is true on every held frame; the isPaused check keeps the pause sound from
-        // playing more than once.
-        if (!isPaused && Input.GetButton("Start"))
+        // playing more than once. As with the pause button, the clear panel cannot be paused.
+        if (!isPaused && !isClear && Input.GetButton("Start"))
         {
             audio.PlayOneShot(sonidoButton);
             Time.timeScale = 0f;

@@ -31,6 +31,9 @@ public class Menu_Test_l8 : MonoBehaviour
 
     public string CurrentLevel = "current_level"; 
 
+    // Set by OnGUI on the clear panel: the next stage is open to key 1 as to the next button.
+    bool nextShown;
+
     void Start()
     {
         style.normal.textColor = Color.green;
@@ -47,8 +50,8 @@ public class Menu_Test_l8 : MonoBehaviour
     void Update()
     {
         // GetButton is true on every frame the button is held. The isPaused guard makes a held
-        // button pause only once.
-        if (!isPaused && Input.GetButton("Start"))
+        // button pause only once; the isClear guard keeps the clear panel from being paused.
+        if (!isPaused && !isClear && Input.GetButton("Start"))
         {
             Time.timeScale = 0;
             isPaused = true;
@@ -80,11 +83,11 @@ public class Menu_Test_l8 : MonoBehaviour
                 Application.LoadLevel(Application.loadedLevel);
             }
         }
-        // Uses the same keys as the pause panel, but 1 means next stage here instead of resume.
-        // This path loads NextStage without the coin check that guards the next button.
+        // Uses the same keys as the pause panel, but 1 means next stage here instead of resume,
+        // and only when OnGUI shows the next button.
         if (isClear)
         {
-            if (Input.GetKey(KeyCode.Alpha1))
+            if (nextShown && Input.GetKey(KeyCode.Alpha1))
             {
                 Time.timeScale = 1F;
                 Destroy(MusicManagerSingleton.GetInstance().gameObject);
@@ -231,7 +234,8 @@ public class Menu_Test_l8 : MonoBehaviour
                 // strictly above 67. For example, 67 coins keeps it hidden and 68 shows it. With
                 // the default "current_level" value it never appears, so the level must set this
                 // field.
-                if ((CurrentLevel == "l8") && (totalCoins > total_coins_stage_8) && GUI.Button(new Rect(Screen.width / 2 - 45, Screen.height / 2 - 20, 90, 80), nextBtn))
+                nextShown = (CurrentLevel == "l8") && (totalCoins > total_coins_stage_8);
+                if (nextShown && GUI.Button(new Rect(Screen.width / 2 - 45, Screen.height / 2 - 20, 90, 80), nextBtn))
                 {
                     Time.timeScale = 1F;
                     Destroy(SoundManagerSingleton.GetInstance().gameObject);

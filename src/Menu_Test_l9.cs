@@ -185,7 +185,8 @@ int coinsTotal2 = PlayerPrefs.GetInt("SetCoinsL1") + PlayerPrefs.GetInt("SetCoin
 int coinsTotal3 = PlayerPrefs.GetInt("SetCoinsL1") + PlayerPrefs.GetInt("SetCoinsL2") + PlayerPrefs.GetInt("SetCoinsL3") + PlayerPrefs.GetInt("SetCoinsL4") + PlayerPrefs.GetInt("SetCoinsL5") + PlayerPrefs.GetInt("SetCoinsL6") + PlayerPrefs.GetInt("SetCoinsL7") + PlayerPrefs.GetInt("SetCoinsL8") + PlayerPrefs.GetInt("SetCoinsL9") + PlayerPrefs.GetInt("SetCoinsL10") + PlayerPrefs.GetInt("SetCoinsL11") + PlayerPrefs.GetInt("SetCoinsL12") + PlayerPrefs.GetInt("SetCoinsL13") + PlayerPrefs.GetInt("SetCoinsL14") + PlayerPrefs.GetInt("SetCoinsL15") + PlayerPrefs.GetInt("SetCoinsL16") + PlayerPrefs.GetInt("SetCoinsL17") + PlayerPrefs.GetInt("SetCoinsL18") + PlayerPrefs.GetInt("SetCoinsL19") + PlayerPrefs.GetInt("SetCoinsL20") + PlayerPrefs.GetInt("SetCoinsL21") + PlayerPrefs.GetInt("SetCoinsL22") + PlayerPrefs.GetInt("SetCoinsL23");
 
 /* CHECK IF IS PAUSED */
-if(!isPaused && Input.GetButton("Start")) 
+// As with the pause button, the clear screen cannot be paused.
+if(!isPaused && !isClear && Input.GetButton("Start")) 
 {
 audio.PlayOneShot(sonidoButton);
 	Time.timeScale = 0;

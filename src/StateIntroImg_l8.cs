@@ -131,8 +131,8 @@ public class StateIntroImg_l8 : MonoBehaviour
 
         }
 
-        // The switch runs every frame, so case 0 starts a new fadeOut coroutine each frame until
-        // the scene changes.
+        // The switch runs every frame; case 0 starts the fadeOut coroutine and steps imageTotal
+        // past 0, so it starts only once.
         switch (imageTotal)
         {
             case 4:
@@ -149,6 +149,7 @@ public class StateIntroImg_l8 : MonoBehaviour
                 break;
             case 0:
                 StartCoroutine(fadeout.fadeOut());
+                imageTotal -= 1;
                 break;
         }
     }

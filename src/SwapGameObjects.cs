@@ -7,6 +7,7 @@ public class SwapGameObjects : MonoBehaviour
     public GameObject Obj1;
     public GameObject Obj2;
     public float framesPerSecond;
+    private bool spawning;
     public SwapGameObjects() {
         isTrue = true;
         framesPerSecond = 2.0f;
@@ -14,15 +15,22 @@ public class SwapGameObjects : MonoBehaviour
 
     public void Update()
     {
-        // A new coroutine starts every frame, so many overlap and each flips isTrue after its own
-        // wait.
-        StartCoroutine(Spawn());
+        // A new coroutine starts only when the last one has ended, so one swap cycle runs at a
+        // time.
+        if (!spawning) StartCoroutine(Spawn());
 
 
     }
 
+    // A deactivated object's coroutines stop, so the next cycle starts again once it is back.
+    public void OnDisable()
+    {
+        spawning = false;
+    }
+
     public System.Collections.IEnumerator Spawn()
     {
+        spawning = true;
 
 
         // When the wait ends, isTrue becomes false and the second block runs in the same
@@ -47,5 +55,6 @@ public class SwapGameObjects : MonoBehaviour
             yield return new WaitForSeconds(framesPerSecond);
             isTrue = true;
         }
+        spawning = false;
     }
 }

@@ -17,14 +17,14 @@ public class anim_scale : MonoBehaviour
 
     public void Update()
     {
-        // With the defaults, x ping-pongs between 0 and 0.2 and then takes off 0.1, giving -0.1 to
-        // 0.1, so it goes through zero and negative scale.
-        float x = Mathf.PingPong(Time.time / speedCloud, scaleVariationX) - scaleBaseX;
+        // With the defaults, x ping-pongs between 0 and 0.2 on top of its base of 0.1, giving 0.1
+        // to 0.3.
+        float x = Mathf.PingPong(Time.time / speedCloud, scaleVariationX) + scaleBaseX;
         var v = transform.localScale;
         v.x = x;
         transform.localScale = v;
 
-        // z is offset upward instead, giving 0.1 to 0.3.
+        // z pulses the same way.
         float z = Mathf.PingPong(Time.time / speedCloud, scaleVariationY) + scaleBaseY;
         var w = transform.localScale;
         w.z = z;

@@ -134,8 +134,8 @@ public virtual void Update() {
 	
 //Inicio de condiciones con objetos
 public virtual void OnTriggerEnter(Collider otroObjeto){
- 	// The muerte check stops a second enemy contact from counting the same death twice; water and
- 	// fall triggers have no such check.
+ 	// The muerte check stops a second enemy, water or fall contact from counting the same death
+ 	// twice.
  	if ( otroObjeto.tag == "enemigo1" && muerte == false){
 	    
 	    
@@ -153,7 +153,7 @@ public virtual void OnTriggerEnter(Collider otroObjeto){
 	
 	
 
-	if ( otroObjeto.tag == "water" ){
+	if ( otroObjeto.tag == "water" && muerte == false){
 	    
 	    
 	    die ++;
@@ -168,7 +168,7 @@ public virtual void OnTriggerEnter(Collider otroObjeto){
 		
 		
 
-	if ( otroObjeto.tag == "fall" ){
+	if ( otroObjeto.tag == "fall" && muerte == false){
 
 	    die ++;
 	    dieLevel++;

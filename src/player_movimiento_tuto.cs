@@ -143,27 +143,30 @@ public class player_movimiento_tuto : MonoBehaviour
 	public void OnTriggerEnter (Collider otroObjeto)
 	{
 		
-		// Enemy and bomb deaths check the muerte lock; water and fall deaths do not and can start
-		// again after another death.
+		// Each death checks the muerte lock, so a second killer touched while dying counts
+		// nothing. The count is saved at once: Start reads it back after the reload.
 		if (otroObjeto.tag == "enemigo1" && !muerte)
 		{
 			die += 1; //Sumamos muertes al contador
+			PlayerPrefs.SetInt("muertes", die);
 			muerte = true; //Bloqueamos el script para que no ejecute lo de morder
 			SoundManagerSingleton.GetInstance().DescargaSound(); //Audio Sonido Muerte
 			StartCoroutine(Died());
 		}
 		
-		if (otroObjeto.tag == "water")
+		if (otroObjeto.tag == "water" && !muerte)
 		{
 			die += 1; //Sumamos muertes al contador
+			PlayerPrefs.SetInt("muertes", die);
 			muerte = true;
 			SoundManagerSingleton.GetInstance().DescargaSound(); //Audio Sonido Muerte
 			StartCoroutine(DiedWater());
 		}
 		
-		if (otroObjeto.tag == "fall")
+		if (otroObjeto.tag == "fall" && !muerte)
 		{
 			die += 1; //Sumamos muertes al contador
+			PlayerPrefs.SetInt("muertes", die);
 			muerte = true;
 			SoundManagerSingleton.GetInstance().DescargaSound(); //Audio Sonido Muerte
 			StartCoroutine(DiedFall());
@@ -175,6 +178,7 @@ public class player_movimiento_tuto : MonoBehaviour
 		
 			//Sumamos muertes al contador
 			die += 1;
+			PlayerPrefs.SetInt("muertes", die);
 			// The bomb is nudged down and back before its explosion particles spawn, so they
 			// appear at the shifted spot.
 			otroObjeto.transform.localPosition += new Vector3(-0.2f, -0.5f, 0);

@@ -105,6 +105,7 @@ public class player_movimiento_tuto_old : MonoBehaviour
 		
 			//Sumamos muertes al contador
 			die += 1;
+			PlayerPrefs.SetInt("muertes", die);
 		
 			// PlayOneShot is called just before the reload, which unloads this object.
 			audio.PlayOneShot(sonidoDescarga);

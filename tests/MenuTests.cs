@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -9,16 +10,19 @@ public class MenuTests : Scene
 	{
 		TitleScreen.Managers();
 		player_movimiento.clear_Stage = false;
+		player_movimiento_l9.clear_Stage = false;
 		player_movimiento.coinslevel = 0;
 		player_movimiento.dieLevel = 0;
 	}
 
-	static T Menu<T>() where T : Component
+	static T Menu<T>() where T : Component => (T)Menu(typeof(T));
+
+	static Component Menu(Type type)
 	{
-		var menu = Add<T>("menu");
+		var menu = Host.Fill(new GameObject("menu").AddComponent(type));
 		menu.gameObject.AddComponent<AudioSource>();
-		typeof(T).GetField("NextStage").SetValue(menu, "l2");
-		typeof(T).GetField("LevelName").SetValue(menu, "Level One");
+		type.GetField("NextStage").SetValue(menu, "l2");
+		type.GetField("LevelName").SetValue(menu, "Level One");
 		return menu;
 	}
 
@@ -77,6 +81,24 @@ public class MenuTests : Scene
 		Host.Frame();
 		Assert.Equal(new[] { loads }, Host.Loads);
 		Assert.Equal(loads == "lsplash", !MusicManagerSingleton.GetInstance());
+	}
+
+	// The Start button pauses nothing over the clear panel, as the hidden pause button.
+	[Theory]
+	[InlineData(typeof(Menu_Test))]
+	[InlineData(typeof(Menu_Test_l7_limitcoins))]
+	[InlineData(typeof(Menu_Test_l8))]
+	[InlineData(typeof(Menu_Test_l9))]
+	public void StartPausesNothingOverTheClearPanel(Type type)
+	{
+		player_movimiento.clear_Stage = player_movimiento_l9.clear_Stage = true;
+		var menu = Menu(type);
+		Host.Frame();
+		Host.Press("Start");
+		Host.Frame();
+		Host.Release("Start");
+		Assert.False((bool)type.GetField("isPaused").GetValue(menu));
+		Assert.Equal(0, Time.timeScale);
 	}
 
 	[Fact]
@@ -203,6 +225,8 @@ public class MenuTests : Scene
 		Host.Frame();
 		Host.Click(new Rect(Screen.width / 2 - 45, Screen.height / 2 - 20, 90, 80));
 		Host.Frame();
+		Assert.Equal(goesOn, Host.Loads.Contains("l2"));
+		Pad(KeyCode.Alpha1);
 		Assert.Equal(goesOn, Host.Loads.Contains("l2"));
 	}
 

@@ -53,10 +53,12 @@ public class RunnerVariantTests : Scene
 		Assert.Empty(Host.Loads);
 		Host.Seconds(0.2f);
 		Assert.Equal(new[] { "test" }, Host.Loads);
+		Assert.Equal(6, PlayerPrefs.GetInt("muertes"));
 
 		runner = Runner<player_movimiento_tuto>(sound, music);
 		Hit(runner, "portal");
 		Assert.Equal("l1_remake", Host.Loads.Last());
+		Assert.Equal(6, player_movimiento_tuto.die);
 	}
 
 	[Fact]
@@ -115,6 +117,7 @@ public class RunnerVariantTests : Scene
 		Assert.Contains("sonidoCoin", Sounds());
 		Hit(runner, "enemigo1");
 		Assert.Equal(new[] { "test" }, Host.Loads);
+		Assert.Equal(6, PlayerPrefs.GetInt("muertes"));
 	}
 
 	[Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -29,6 +30,15 @@ public class ScreenTests : Scene
 
 		Host.Tap(KeyCode.A);
 		Host.Tap(KeyCode.JoystickButton8);
+		Assert.True(menu.light1.active);
+		Host.Axis("Vertical", -1);
+		Host.Frames(3);
+		Host.Axis("Vertical", 0);
+		Host.Frame();
+		Assert.Equal(2, menu.selectedItem);
+		Host.Axis("Vertical", 1);
+		Host.Frame();
+		Host.Axis("Vertical", 0);
 		Assert.True(menu.light1.active);
 		Host.Tap(KeyCode.Space);
 		Assert.True(menu.LevelsOn);
@@ -123,7 +133,9 @@ public class ScreenTests : Scene
 		Host.Seconds(9.5f);
 		Assert.Empty(Host.Loads);
 		Assert.Contains(Host.Textures, t => t.texture == intro.fadeout.black);
-		Host.Seconds(1);
+		Host.Seconds(0.5f);
+		Assert.InRange((float)typeof(Fadeout).GetField("alpha", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(intro.fadeout), 0.4f, 1);
+		Host.Seconds(0.5f);
 		Assert.Equal(new[] { "l8" }, Host.Loads);
 	}
 

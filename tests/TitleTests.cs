@@ -124,7 +124,10 @@ public class TitleTests : Scene
 		OpenPicker();
 		Host.Tap(KeyCode.JoystickButton11);
 		Assert.True(menu.back_btn.active);
-		Host.Tap(KeyCode.JoystickButton0);
+		Host.Press(KeyCode.JoystickButton0);
+		Host.Seconds(0.2f);
+		Host.Release(KeyCode.JoystickButton0);
+		Host.Frames(2);
 		Assert.True(menu.MainMenuOn);
 		Assert.False(menu.LevelsOn);
 		Assert.Equal(1, menu.levelSelected);
@@ -140,7 +143,7 @@ public class TitleTests : Scene
 	[InlineData(16, 15, 136, null)]
 	[InlineData(16, 15, 137, "l16")]
 	[InlineData(24, 23, 214, null)]
-	[InlineData(24, 23, 215, "l24_intro")]
+	[InlineData(24, 23, 215, "l24")]
 	public void PickerLoadsALevelOnlyPastItsGates(int level, int reached, int coins, string loads)
 	{
 		PlayerPrefs.SetInt("SavedLevel" + (level - 1), reached);

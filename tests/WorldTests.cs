@@ -275,7 +275,7 @@ public class WorldTests : Scene
 		Assert.Equal(337.5f, Angles("rotador").y, 2);
 		Assert.Equal(345, Angles("rotador24").y, 2);
 		Assert.Equal(5, Angles("lamp").z, 2);
-		Assert.Equal(-0.075f, GameObject.Find("cloud").transform.localScale.x, 3);
+		Assert.Equal(0.125f, GameObject.Find("cloud").transform.localScale.x, 3);
 		Assert.Equal(0.125f, GameObject.Find("cloud").transform.localScale.z, 3);
 		Assert.Equal(-0.117f, At("water").y, 3);
 		Assert.Equal(11.5f, At("player").y);
